@@ -92,13 +92,14 @@ public static class Program
         string line;
         while ((line = Console.ReadLine()) != null)
         {
-            if (commands.TryGetValue(line.Trim(), out MethodInfo method))
+            string name = line.Trim();
+            if (commands.TryGetValue(name, out MethodInfo method))
             {
                 method.Invoke(Activator.CreateInstance(method.DeclaringType), null);
             }
             else
             {
-                Console.WriteLine("Unknown command \"" + line.Trim().ToUpper() + "\".");
+                Console.WriteLine("Unknown command \"" + name.ToUpper() + "\".");
             }
         }
     }
