@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Xml.Serialization;
-using Xml_Functions;
 
 namespace Xml_Functions
 {
