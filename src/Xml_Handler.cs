@@ -57,7 +57,7 @@ namespace Xml_Functions
 
         public static void SerializeToFile<T>(this T toSerialize, FileInfo file)
         {
-            System.Xml.Serialization.XmlSerializer xmlSerializer = new System.Xml.Serialization.XmlSerializer(toSerialize.GetType());
+            XmlSerializer xmlSerializer = new XmlSerializer(toSerialize.GetType());
             // StreamWriter creates the file or overwrites an existing one, and the using block
             // flushes and closes it.
             using (TextWriter textWriter = new StreamWriter(file.FullName))
