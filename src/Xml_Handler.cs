@@ -22,9 +22,7 @@ namespace Xml_Functions
 
         public static T DeserializeXMLFileToObject<T>(FileInfo XmlFile)
         {
-            T report;
-
-            report = default(T);
+            T report = default(T);
 
 
             if (!XmlFile.Exists)
@@ -32,11 +30,9 @@ namespace Xml_Functions
                 throw new ArgumentNullException("File not exists");
             }
 
-            String xmlString = XmlFile.FullName;
-
             try
             {
-                using (StreamReader streamReader = new StreamReader(xmlString))
+                using (StreamReader streamReader = new StreamReader(XmlFile.FullName))
                 {
                     // Reads against T itself, so the file's root element must match what T
                     // serializes to.
