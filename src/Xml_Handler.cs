@@ -6,7 +6,7 @@ namespace Xml_Functions
 {
     public static class Xml_Handler
     {
-        //This takes a class that has been defined as [Serializeable] and serializes it to a string. 
+        // Serializes an object of a public class, with its public members, to an XML string.
         public static string SerializeObjectToString<T>(this T toSerialize)
         {
             // Uses the runtime type instead of T, so an object held in a base-typed variable
