@@ -3,13 +3,10 @@ using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.Runtime;
 
-
-
 namespace Xml_Functions
 {
     public class Commands
     {
-
         [CommandMethod("TEST")]
         public void cmd_test()
         {

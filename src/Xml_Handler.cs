@@ -24,7 +24,6 @@ namespace Xml_Functions
         {
             T report = default(T);
 
-
             if (!XmlFile.Exists)
             {
                 throw new ArgumentNullException("File not exists");
@@ -47,7 +46,6 @@ namespace Xml_Functions
                 throw new ArgumentNullException("XML file correupted, not able to deserialize.");
             }
 
-
             return report;
         }
 
@@ -62,7 +60,4 @@ namespace Xml_Functions
             }
         }
     }
-
-
-
 }
